@@ -1,0 +1,10 @@
+namespace CompactTimer.Lib
+{
+	/// <summary>
+	/// Alerts the user when an alarm fires.
+	/// </summary>
+	public interface INotifier
+	{
+		void Notify();
+	}
+}
