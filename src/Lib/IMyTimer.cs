@@ -48,7 +48,7 @@ namespace CompactTimer.Lib
 		bool AlarmEmail { get; }
         bool AlarmPopUp { get; }
         bool AlarmAudio { get; }
-        string Description { get; }
+        string Description { get; set; }
         List<IAction> Actions { get; }
         bool EnabledActions { get; set; }
         bool IsPausable { get; set; }

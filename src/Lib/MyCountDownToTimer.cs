@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace CompactTimer.Lib
 {
     [Serializable]
-    public class MyCountDownToTimer : MyTimerBase, IMyTimer
+    public class MyCountDownToTimer : MyTimerBase, IMyTimer, IEndTimeSettable
     {
         private DateTime m_endTime;
         private TimeSpan m_currentTime;
@@ -12,6 +12,7 @@ namespace CompactTimer.Lib
         public DateTime EndTime
         {
             get { return m_endTime; }
+            set { m_endTime = value; }
         }
 
         private State m_state = State.Stopped;

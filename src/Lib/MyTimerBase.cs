@@ -18,7 +18,7 @@ namespace CompactTimer.Lib
 
         //set public members
         #region public Members
-        public List<IAction> Actions { get { return _actions; } }
+        public List<IAction> Actions { get { return _actions; } set { _actions = value; } }
         #endregion
 
         #region member properties
@@ -102,21 +102,25 @@ namespace CompactTimer.Lib
         public bool AlarmEmail
         {
             get { return m_alarmEmail; }
+            set { m_alarmEmail = value; }
         }
 
         public bool AlarmPopUp
         {
             get { return m_alarmPopUp; }
+            set { m_alarmPopUp = value; }
         }
 
         public bool AlarmAudio
         {
             get { return m_alarmAudio; }
+            set { m_alarmAudio = value; }
         }
 
         public string Description
         {
             get { return m_description; }
+            set { m_description = value; }
         }
 
         public bool EnabledActions

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Pridebex.CompactTimer.Core.Actions;
-using Pridebex.CompactTimer.Core.Timers;
-using Stopwatch = Pridebex.CompactTimer.Core.Timers.Stopwatch;
+using CompactTimer.Lib;
+using CompactTimer.UI;
+using Stopwatch = CompactTimer.Lib.Stopwatch;
 
 namespace CompactTimer.App.UI
 {
@@ -22,7 +22,7 @@ namespace CompactTimer.App.UI
         /// The list starts empty so that the list view and the action buttons work for timers
         /// without action support.
         /// </summary>
-        private List<ICommand> actions = new List<ICommand>();
+        private List<IAction> actions = new List<IAction>();
         private bool alarmAudio;
         private bool alarmEmail;
         private bool alarmPopUp;
@@ -37,7 +37,7 @@ namespace CompactTimer.App.UI
         /// unsubmittable until a duration field changes it.
         /// </summary>
         private TimeSpan runTime = new TimeSpan();
-        private ITimer timerToEdit;
+        private IMyTimer timerToEdit;
         private string timerDescription = string.Empty;
         private string timerName = string.Empty;
         #endregion Fields
@@ -46,33 +46,34 @@ namespace CompactTimer.App.UI
         /// Initializes a new instance of the <see cref="EditTimerForm" /> class.
         /// </summary>
         /// <param name="timer">The timer.</param>
-        public EditTimerForm(ITimer timer)
+        public EditTimerForm(IMyTimer timer)
         {
             this.InitializeComponent();
             this.timerToEdit = timer;
-            // These setters run UpdateView, so submit is enabled or disabled from the start.
-            // Type-specific checks still use the defaults until the fields below are loaded.
-            this.TimerName = timer.Name;
-            this.TimerDescription = timer.Description;
+            // The boxes' TextChanged handlers set TimerName and TimerDescription, and those
+            // setters run UpdateView. Type-specific checks still use the defaults until the fields
+            // below are loaded.
+            this.txtName.Text = timer.Name;
+            this.descriptionTextBox.Text = timer.Description;
             // The first matching branch wins. These branches only choose the radio button. The
             // fields are loaded by the interface checks below.
-            if (timer is CountDownTimer)
+            if (timer is MyCountDownTimer)
             {
-                // No Init overload here takes CountDownTimer, so this call binds by conversion to
+                // No Init overload here takes MyCountDownTimer, so this call binds by conversion to
                 // one of the other overloads.
-                this.Init(timer as CountDownTimer);
+                this.Init(timer as MyCountDownTimer);
             }
-            else if (timer is CountDownToTimer)
+            else if (timer is MyCountDownToTimer)
             {
-                this.Init(timer as CountDownToTimer);
+                this.Init(timer as MyCountDownToTimer);
             }
-            else if (timer is CountUpTimer)
+            else if (timer is MyCountUpTimer)
             {
-                this.Init(timer as CountUpTimer);
+                this.Init(timer as MyCountUpTimer);
             }
-            else if (timer is CountUpToTimer)
+            else if (timer is MyCountUpToTimer)
             {
-                this.Init(timer as CountUpToTimer);
+                this.Init(timer as MyCountUpToTimer);
             }
             else if (timer is Stopwatch)
             {
@@ -81,30 +82,30 @@ namespace CompactTimer.App.UI
 
             // Timers without action support keep the empty default list, and EditTimer then writes
             // no actions back.
-            if (timer is IActionsSupportable)
+            if (timer is MyTimerBase)
             {
-                // Add, remove and edit in this form work on this list in place. EditTimer assigns
-                // it back to the timer.
-                this.actions = (timer as IActionsSupportable).Actions;
+                // Add, remove and edit in this form work on a copy of this list, so Cancel leaves
+                // the timer's list as it was. EditTimer assigns it back to the timer.
+                this.actions = new List<IAction>((timer as MyTimerBase).Actions);
                 // The checkbox handler, which sets EnableActions and the action controls, runs
                 // only if this changes the box from its current state.
-                this.enableCheckBox.Checked = (timer as IActionsSupportable).EnabledActions;
+                this.enableCheckBox.Checked = (timer as MyTimerBase).EnabledActions;
             }
             else
             {
                 this.enableCheckBox.Checked = false;
             }
 
-            if (timer is IRunTimeSettable)
+            if (timer is ISettable)
             {
                 // Each assignment fires ValueChanged only if the value changes, and that handler
                 // rebuilds RunTime from all four fields. Milliseconds are dropped: 1.02:03:04.500
                 // is kept as 1.02:03:04. A negative RunTime makes the Value setter throw, because
                 // it is below the field's Minimum.
-                this.nudDays.Value = (timer as IRunTimeSettable).RunTime.Days;
-                this.nudHours.Value = (timer as IRunTimeSettable).RunTime.Hours;
-                this.nudMinutes.Value = (timer as IRunTimeSettable).RunTime.Minutes;
-                this.nudSeconds.Value = (timer as IRunTimeSettable).RunTime.Seconds;
+                this.nudDays.Value = (timer as ISettable).OriginalTime.Days;
+                this.nudHours.Value = (timer as ISettable).OriginalTime.Hours;
+                this.nudMinutes.Value = (timer as ISettable).OriginalTime.Minutes;
+                this.nudSeconds.Value = (timer as ISettable).OriginalTime.Seconds;
             }
 
             if (timer is IEndTimeSettable)
@@ -120,14 +121,14 @@ namespace CompactTimer.App.UI
                 this.nudSecondsTo.Value = (timer as IEndTimeSettable).EndTime.Second;
             }
 
-            if (timer is IAlarmable)
+            if (timer is MyTimerBase)
             {
                 // Pop-up is set before audio on purpose: checking the audio box also checks the
                 // pop-up box, so when Audio is true the pop-up ends up checked whatever PopUp
                 // held. Setting them the other way round would let PopUp overwrite that.
-                this.alarmPopUpCheckBox.Checked = (timer as IAlarmable).PopUp;
-                this.alarmAudioCheckbox.Checked = (timer as IAlarmable).Audio;
-                this.alarmEmailCheckBox.Checked = (timer as IAlarmable).Email;
+                this.alarmPopUpCheckBox.Checked = (timer as MyTimerBase).AlarmPopUp;
+                this.alarmAudioCheckbox.Checked = (timer as MyTimerBase).AlarmAudio;
+                this.alarmEmailCheckBox.Checked = (timer as MyTimerBase).AlarmEmail;
             }
 
             // This runs last so the list view shows the actions loaded above, or nothing.
@@ -262,7 +263,7 @@ namespace CompactTimer.App.UI
         /// <summary>
         /// Gets or sets the list of actions.
         /// </summary>
-        public List<ICommand> Actions
+        public List<IAction> Actions
         {
             get
             {
@@ -349,14 +350,14 @@ namespace CompactTimer.App.UI
             result &= this.timerName != null && this.timerName.Trim().Length > 0;
             // The type check is an exact match on the runtime type, so a subclass of these types
             // matches neither branch and only the name is required.
-            if (this.TimerType == typeof(CountDownToTimer) || this.TimerType == typeof(CountUpToTimer))
+            if (this.TimerType == typeof(MyCountDownToTimer) || this.TimerType == typeof(MyCountUpToTimer))
             {
                 // The time is compared with the clock only when UpdateView runs. If the chosen
                 // time passes while the dialog stays open, the buttons stay enabled until the next
                 // edit.
                 result &= this.expireTime > DateTime.Now;
             }
-            if (this.TimerType == typeof(CountDownTimer) || this.TimerType == typeof(CountUpTimer))
+            if (this.TimerType == typeof(MyCountDownTimer) || this.TimerType == typeof(MyCountUpTimer))
             {
                 // A zero duration blocks submit. The stopwatch has no time requirement.
                 result &= this.runTime.TotalSeconds > 0;
@@ -380,9 +381,9 @@ namespace CompactTimer.App.UI
         /// Inits the specified timer.
         /// </summary>
         /// <param name="timer">The timer.</param>
-        private void Init(IAlarmable timer)
+        private void Init(MyTimerBase timer)
         {
-            // This overload takes IAlarmable and checks the count-down option.
+            // This overload takes MyTimerBase and checks the count-down option.
             this.rdoCountDown.Checked = true;
         }
 
@@ -390,7 +391,7 @@ namespace CompactTimer.App.UI
         /// Inits the specified timer.
         /// </summary>
         /// <param name="timer">The timer.</param>
-        private void Init(CountDownToTimer timer)
+        private void Init(MyCountDownToTimer timer)
         {
             this.rdoCountDownTo.Checked = true;
         }
@@ -399,7 +400,7 @@ namespace CompactTimer.App.UI
         /// Inits the specified timer.
         /// </summary>
         /// <param name="timer">The timer.</param>
-        private void Init(CountUpTimer timer)
+        private void Init(MyCountUpTimer timer)
         {
             this.rdoCountUp.Checked = true;
         }
@@ -408,7 +409,7 @@ namespace CompactTimer.App.UI
         /// Inits the specified timer.
         /// </summary>
         /// <param name="timer">The timer.</param>
-        private void Init(CountUpToTimer timer)
+        private void Init(MyCountUpToTimer timer)
         {
             this.rdoCountUpTo.Checked = true;
         }
@@ -442,9 +443,9 @@ namespace CompactTimer.App.UI
         {
             // This is else-if, so a timer that implements both interfaces gets only RunTime
             // written and its EndTime is left as it was.
-            if (this.timerToEdit is IRunTimeSettable)
+            if (this.timerToEdit is ISettable)
             {
-                (this.timerToEdit as IRunTimeSettable).RunTime = this.runTime;
+                (this.timerToEdit as ISettable).OriginalTime = this.runTime;
             }
             else if (this.timerToEdit is IEndTimeSettable)
             {
@@ -454,17 +455,17 @@ namespace CompactTimer.App.UI
             this.timerToEdit.Name = this.timerName;
             this.timerToEdit.Description = this.timerDescription;
 
-            if (this.timerToEdit is IAlarmable)
+            if (this.timerToEdit is MyTimerBase)
             {
-                (this.timerToEdit as IAlarmable).PopUp = this.alarmPopUp;
-                (this.timerToEdit as IAlarmable).Audio = this.alarmAudio;
-                (this.timerToEdit as IAlarmable).Email = this.alarmEmail;
+                (this.timerToEdit as MyTimerBase).AlarmPopUp = this.alarmPopUp;
+                (this.timerToEdit as MyTimerBase).AlarmAudio = this.alarmAudio;
+                (this.timerToEdit as MyTimerBase).AlarmEmail = this.alarmEmail;
             }
 
-            if (this.timerToEdit is IActionsSupportable)
+            if (this.timerToEdit is MyTimerBase)
             {
-                (this.timerToEdit as IActionsSupportable).Actions = this.actions;
-                (this.timerToEdit as IActionsSupportable).EnabledActions = this.enableActions;
+                (this.timerToEdit as MyTimerBase).Actions = this.actions;
+                (this.timerToEdit as MyTimerBase).EnabledActions = this.enableActions;
             }
         }
 
@@ -616,7 +617,7 @@ namespace CompactTimer.App.UI
             this.listView1.Items.Clear();
             foreach (var act in this.actions)
             {
-                this.listView1.Items.Add(act.ToString());
+                this.listView1.Items.Add(act.Name);
             }
         }
 

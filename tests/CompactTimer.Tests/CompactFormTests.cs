@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using CompactTimer.App.UI;
+using CompactTimer.Lib;
+using CompactTimer.Properties;
+using CompactTimer.UI;
+using Xunit;
+using static CompactTimer.Tests.Dialogs;
+
+namespace CompactTimer.Tests
+{
+    public class CompactFormTests
+    {
+        static MyCountDownTimer Finishing(bool popUp, bool email, List<IAction> actions, bool actionsEnabled)
+        {
+            return new MyCountDownTimer("Tea", "Green", popUp, false, email, TimeSpan.Zero, actions, actionsEnabled);
+        }
+
+        static void Finish(CompactForm main, IMyTimer timer)
+        {
+            main.AddTimer(timer);
+            timer.Start();
+            timer.TimerTick();
+        }
+
+        [Fact]
+        public void NewCountDownTimerIsListedAndFinishesWhenStarted()
+        {
+            using (var main = new CompactForm())
+            {
+                main.Show();
+                Answer(f =>
+                {
+                    Find<TextBox>(f, "txtName").Text = "Tea";
+                    Find<NumericUpDown>(f, "nudSeconds").Value = 1;
+                    Find<Button>(f, "okButton").PerformClick();
+                    return true;
+                });
+                Find<Button>(main, "newButton").PerformClick();
+
+                var row = Find<ListView>(main, "timersListView").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "Tea", "CountDown", "00:00:01", "Stopped" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                row.Selected = true;
+                Find<Button>(main, "startButton").PerformClick();
+                WaitFor(() => row.SubItems[3].Text == "Finished");
+                Assert.Equal("Finished", row.SubItems[3].Text);
+            }
+        }
+
+        [Fact]
+        public void FinishedTimerRunsItsEnabledActionsOnly()
+        {
+            var directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(directory);
+            Func<string, List<IAction>> touch = name => new List<IAction> { new RunProcessAction("/usr/bin/touch", directory, name, ProcessWindowStyle.Normal) };
+            using (var main = new CompactForm())
+            {
+                Finish(main, Finishing(false, false, touch("disabled.txt"), false));
+                Finish(main, Finishing(false, false, touch("enabled.txt"), true));
+            }
+            WaitFor(() => File.Exists(Path.Combine(directory, "enabled.txt")));
+            Thread.Sleep(200);
+            Assert.Equal(new[] { "enabled.txt" }, Directory.GetFiles(directory).Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void EmailAlarmReachesTheServerWithTheTimersNameAsSubject()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string mail = null;
+            var server = new Thread(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                using (var reader = new StreamReader(client.GetStream()))
+                using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    var data = new List<string>();
+                    writer.WriteLine("220 localhost");
+                    for (var line = reader.ReadLine(); line != null; line = reader.ReadLine())
+                    {
+                        if (line.StartsWith("EHLO")) writer.WriteLine("250 localhost");
+                        else if (line == "DATA") { writer.WriteLine("354 go on"); for (line = reader.ReadLine(); line != "."; line = reader.ReadLine()) data.Add(line); mail = string.Join("\n", data); writer.WriteLine("250 ok"); }
+                        else if (line == "QUIT") { writer.WriteLine("221 bye"); break; }
+                        else writer.WriteLine("250 ok");
+                    }
+                }
+            });
+            server.Start();
+            try
+            {
+                Settings.Default["smtpHost"] = "127.0.0.1";
+                Settings.Default["smtpPort"] = ((IPEndPoint)listener.LocalEndpoint).Port;
+                Settings.Default["smtpUsername"] = "user";
+                Settings.Default["smtpPassword"] = "secret";
+                Settings.Default["emailFrom"] = "timer@localhost";
+                Settings.Default["emailTo"] = "user@localhost";
+                using (var main = new CompactForm())
+                {
+                    Finish(main, Finishing(false, true, new List<IAction>(), false));
+                    WaitFor(() => mail != null);
+                }
+                Assert.Contains("Subject: Tea", mail);
+                Assert.Contains("Green", mail);
+            }
+            finally
+            {
+                Settings.Default.Reload();
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void FailingStepIsReportedAndTheNextStepsStillRun()
+        {
+            var shown = new List<string>();
+            Answer(f =>
+            {
+                shown.Add(f is ExceptionBox ? Find<TextBox>(f, "errorTextBox").Text : f.Text);
+                f.Close();
+                return shown.Count == 2;
+            });
+            using (var main = new CompactForm())
+            {
+                Finish(main, Finishing(true, true, new List<IAction>(), false));
+            }
+            Assert.Equal(2, shown.Count);
+            Assert.Contains("username", shown[0]);
+            Assert.Equal("Notifier", shown[1]);
+        }
+    }
+}

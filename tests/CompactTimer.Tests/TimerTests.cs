@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using CompactTimer.Lib;
+using Xunit;
+using Stopwatch = CompactTimer.Lib.Stopwatch;
+
+namespace CompactTimer.Tests
+{
+    public class TimerTests
+    {
+        static readonly TimeSpan Run = TimeSpan.FromMilliseconds(600);
+
+        static void TickAfter(IMyTimer timer, int milliseconds)
+        {
+            Thread.Sleep(milliseconds);
+            timer.TimerTick();
+        }
+
+        [Fact]
+        public void CountDownCountsDownFinishesAndShowsItsDurationWhenStopped()
+        {
+            var timer = new MyCountDownTimer("t", "", false, false, false, Run, new List<IAction>(), false);
+            timer.Start();
+            TickAfter(timer, 200);
+            Assert.InRange(timer.CurrentTime, TimeSpan.Zero, Run - TimeSpan.FromMilliseconds(150));
+            Assert.Equal(State.Started, timer.TimerState);
+            TickAfter(timer, 500);
+            Assert.Equal(State.Finished, timer.TimerState);
+            timer.Stop();
+            Assert.Equal(Run, timer.CurrentTime);
+        }
+
+        [Fact]
+        public void CountUpCountsUpFromZeroFinishesAtItsDurationAndShowsZeroWhenStopped()
+        {
+            var timer = new MyCountUpTimer("t", "", false, false, false, Run, new List<IAction>(), false);
+            timer.Start();
+            TickAfter(timer, 200);
+            Assert.InRange(timer.CurrentTime, TimeSpan.FromMilliseconds(150), Run);
+            Assert.Equal(State.Started, timer.TimerState);
+            TickAfter(timer, 500);
+            Assert.Equal(State.Finished, timer.TimerState);
+            Assert.True(timer.CurrentTime >= Run);
+            timer.Stop();
+            Assert.Equal(TimeSpan.Zero, timer.CurrentTime);
+        }
+
+        [Fact]
+        public void CountDownToFinishesAtItsEndTimeAndDoesNotStartAgain()
+        {
+            var timer = new MyCountDownToTimer("t", "", false, false, false, DateTime.Now + Run, new List<IAction>(), false);
+            timer.Start();
+            TickAfter(timer, 200);
+            Assert.InRange(timer.CurrentTime, TimeSpan.Zero, Run - TimeSpan.FromMilliseconds(150));
+            TickAfter(timer, 500);
+            Assert.Equal(State.Finished, timer.TimerState);
+            timer.Start();
+            timer.Stop();
+            Assert.Equal(State.Finished, timer.TimerState);
+        }
+
+        [Fact]
+        public void CountUpToCountsTheTimeSinceItsStartAndFinishesAtItsEndTime()
+        {
+            var timer = new MyCountUpToTimer("t", "", false, false, false, DateTime.Now + Run, new List<IAction>(), false);
+            timer.Start();
+            TickAfter(timer, 200);
+            Assert.InRange(timer.CurrentTime, TimeSpan.FromMilliseconds(150), Run);
+            timer.Stop();
+            Assert.Equal(TimeSpan.Zero, timer.CurrentTime);
+            timer.Pause();
+            TickAfter(timer, 500);
+            Assert.Equal(State.Finished, timer.TimerState);
+            timer.Start();
+            Assert.Equal(State.Finished, timer.TimerState);
+            Assert.False(timer.IsPausable);
+        }
+
+        [Fact]
+        public void StopwatchCountsUpAndShowsZeroWhenStopped()
+        {
+            var timer = new Stopwatch("t", "");
+            timer.Start();
+            TickAfter(timer, 200);
+            Assert.True(timer.CurrentTime >= TimeSpan.FromMilliseconds(150));
+            timer.Stop();
+            Assert.Equal(TimeSpan.Zero, timer.CurrentTime);
+        }
+
+        [Fact]
+        public void PauseAndResumeLeaveOutThePausedTime()
+        {
+            var hour = TimeSpan.FromHours(1);
+            var countDown = new MyCountDownTimer("t", "", false, false, false, hour, new List<IAction>(), false);
+            var countUp = new MyCountUpTimer("t", "", false, false, false, hour, new List<IAction>(), false);
+            var stopwatch = new Stopwatch("t", "");
+            foreach (IMyTimer timer in new IMyTimer[] { countDown, countUp, stopwatch })
+            {
+                timer.Start();
+                TickAfter(timer, 100);
+                timer.Pause();
+                Assert.Equal(State.Paused, timer.TimerState);
+                TickAfter(timer, 400);
+                timer.Pause();
+                TickAfter(timer, 100);
+                Assert.Equal(State.Started, timer.TimerState);
+            }
+            Assert.InRange(countDown.CurrentTime, hour - TimeSpan.FromMilliseconds(400), hour - TimeSpan.FromMilliseconds(150));
+            Assert.InRange(countUp.CurrentTime, TimeSpan.FromMilliseconds(150), TimeSpan.FromMilliseconds(400));
+            Assert.InRange(stopwatch.CurrentTime, TimeSpan.FromMilliseconds(150), TimeSpan.FromMilliseconds(400));
+        }
+
+        [Fact]
+        public void RunProcessActionRunsTheProgramWithItsArgumentsInItsDirectory()
+        {
+            var directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(directory);
+            var made = Path.Combine(directory, "made.txt");
+
+            new RunProcessAction("/usr/bin/touch", directory, "made.txt", ProcessWindowStyle.Normal).Do();
+
+            Dialogs.WaitFor(() => File.Exists(made));
+            Assert.True(File.Exists(made));
+        }
+    }
+}
