@@ -31,9 +31,6 @@ namespace CompactTimer.Lib
                     }
                     else
                         player.SoundLocation = CompactTimer.Properties.Settings.Default.alarmFileName;
-                    // LoadAsync is followed at once by Play, which loads the sound itself if it is
-                    // not yet loaded.
-                    player.LoadAsync();
                     // Play returns at once and the sound plays on another thread, so the using
                     // block ends while it may still be playing.
                     player.Play();

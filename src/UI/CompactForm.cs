@@ -301,7 +301,13 @@ namespace CompactTimer.UI
         private void timer_StateChanged(object sender, StateChangedEventArgs e)
         {
             if (e.TimerState == State.Finished)
+            {
+                // The row shows the finish before the alarms, which may wait for the user.
+                foreach (ListViewItem item in timersListView.Items)
+                    if (item.Tag == sender)
+                        UpdateItem(item);
                 RaiseAlarms((IMyTimer)sender);
+            }
         }
 
         /// <summary>

@@ -36,21 +36,30 @@ namespace CompactTimer.Tests
             using (var main = new CompactForm())
             {
                 main.Show();
+                ListViewItem row = null;
+                string stateWhilePopUp = null;
                 Answer(f =>
                 {
-                    Find<TextBox>(f, "txtName").Text = "Tea";
-                    Find<NumericUpDown>(f, "nudSeconds").Value = 1;
-                    Find<Button>(f, "okButton").PerformClick();
+                    if (f is EditTimerForm)
+                    {
+                        Find<TextBox>(f, "txtName").Text = "Tea";
+                        Find<NumericUpDown>(f, "nudSeconds").Value = 1;
+                        Find<CheckBox>(f, "alarmPopUpCheckBox").Checked = true;
+                        Find<Button>(f, "okButton").PerformClick();
+                        return false;
+                    }
+                    stateWhilePopUp = row.SubItems[3].Text;
+                    f.Close();
                     return true;
                 });
                 Find<Button>(main, "newButton").PerformClick();
 
-                var row = Find<ListView>(main, "timersListView").Items.Cast<ListViewItem>().Single();
+                row = Find<ListView>(main, "timersListView").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "Tea", "CountDown", "00:00:01", "Stopped" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 row.Selected = true;
                 Find<Button>(main, "startButton").PerformClick();
-                WaitFor(() => row.SubItems[3].Text == "Finished");
-                Assert.Equal("Finished", row.SubItems[3].Text);
+                WaitFor(() => stateWhilePopUp != null);
+                Assert.Equal("Finished", stateWhilePopUp);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using System.Threading;
 using CompactTimer.Lib;
 using Xunit;
@@ -124,6 +125,44 @@ namespace CompactTimer.Tests
 
             Dialogs.WaitFor(() => File.Exists(made));
             Assert.True(File.Exists(made));
+        }
+
+        [Fact]
+        public void SoundAlarmPlaysAgainAndAgainWithoutEndingTheProgram()
+        {
+            // Ten seconds of silence as a 16-bit mono WAV file.
+            var wav = Path.GetTempFileName();
+            using (var writer = new BinaryWriter(File.Create(wav)))
+            {
+                writer.Write(Encoding.ASCII.GetBytes("RIFF"));
+                writer.Write(36 + 882000);
+                writer.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                writer.Write(16);
+                writer.Write((short)1);
+                writer.Write((short)1);
+                writer.Write(44100);
+                writer.Write(88200);
+                writer.Write((short)2);
+                writer.Write((short)16);
+                writer.Write(Encoding.ASCII.GetBytes("data"));
+                writer.Write(882000);
+                writer.Write(new byte[882000]);
+            }
+            // The test host lives on past an exception on another thread, where the program ends,
+            // so the alarm sounds from Mono's C# shell, a process of its own.
+            var script = Path.GetTempFileName() + ".cs";
+            File.WriteAllText(script,
+                "var settings = (System.Configuration.SettingsBase)typeof(CompactTimer.Lib.AudioNotifier).Assembly.GetType(\"CompactTimer.Properties.Settings\").GetProperty(\"Default\").GetValue(null, null);\n" +
+                "settings[\"alarmFileName\"] = @\"" + wav + "\";\n" +
+                "for (int i = 0; i < 5; i++) { new CompactTimer.Lib.AudioNotifier(false).Notify(); System.Threading.Thread.Sleep(100); }\n" +
+                "System.Threading.Thread.Sleep(500);\n");
+            var start = new ProcessStartInfo("csharp", "\"-r:" + typeof(AudioNotifier).Assembly.Location + "\" \"" + script + "\"") { UseShellExecute = false, RedirectStandardInput = true };
+            using (var shell = Process.Start(start))
+            {
+                shell.StandardInput.Close();
+                shell.WaitForExit();
+                Assert.Equal(0, shell.ExitCode);
+            }
         }
     }
 }
