@@ -50,17 +50,11 @@ namespace CompactTimer.Lib
         /// </summary>
         void client_SendCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            // The message is disposed after every completed send, including failed ones.
-            message.Dispose();
-
             if (e.Error != null)
             {
                 ExceptionBox.Show(e.Error);
                 return;
             }
-
-            // Reached only on success; after a failed send the client is kept.
-            client = null;
         }
 
         public void SendMailAsync()
@@ -86,7 +80,7 @@ namespace CompactTimer.Lib
         public void Dispose()
         {
             Dispose(true);
-            GC.SuppressFinalize(true);
+            GC.SuppressFinalize(this);
         }
 
         protected virtual void Dispose(bool disposing)
@@ -97,6 +91,11 @@ namespace CompactTimer.Lib
                 {
                     message.Dispose();
                     message = null;
+                }
+                if (client != null)
+                {
+                    client.Dispose();
+                    client = null;
                 }
             }
         }

@@ -34,7 +34,7 @@ namespace CompactTimer.Lib
             {
                 // Remaining time goes negative after the end time, e.g. 10:00:05 against an end of
                 // 10:00:00 gives minus five seconds.
-                m_currentTime = m_endTime.Subtract(DateTime.Now);
+                CurrentTime = m_endTime.Subtract(DateTime.Now);
 
                 if (DateTime.Now >= m_endTime)
                     TimerState = State.Finished;

@@ -84,29 +84,38 @@ namespace CompactTimer.Tests
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            string mail = null;
+            var mails = new List<string>();
             var server = new Thread(() =>
             {
-                using (var client = listener.AcceptTcpClient())
-                using (var reader = new StreamReader(client.GetStream()))
-                using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                try
                 {
-                    var data = new List<string>();
-                    writer.WriteLine("220 localhost");
-                    for (var line = reader.ReadLine(); line != null; line = reader.ReadLine())
-                    {
-                        if (line.StartsWith("EHLO")) writer.WriteLine("250 localhost");
-                        else if (line == "DATA") { writer.WriteLine("354 go on"); for (line = reader.ReadLine(); line != "."; line = reader.ReadLine()) data.Add(line); mail = string.Join("\n", data); writer.WriteLine("250 ok"); }
-                        else if (line == "QUIT") { writer.WriteLine("221 bye"); break; }
-                        else writer.WriteLine("250 ok");
-                    }
+                    while (true)
+                        using (var client = listener.AcceptTcpClient())
+                        using (var reader = new StreamReader(client.GetStream()))
+                        using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                        {
+                            var data = new List<string>();
+                            writer.WriteLine("220 localhost");
+                            for (var line = reader.ReadLine(); line != null; line = reader.ReadLine())
+                            {
+                                if (line.StartsWith("EHLO")) writer.WriteLine("250 localhost");
+                                else if (line == "DATA") { writer.WriteLine("354 go on"); for (line = reader.ReadLine(); line != "."; line = reader.ReadLine()) data.Add(line); lock (mails) mails.Add(string.Join("\n", data)); data.Clear(); writer.WriteLine("250 ok"); }
+                                else if (line == "QUIT") { writer.WriteLine("221 bye"); break; }
+                                else writer.WriteLine("250 ok");
+                            }
+                        }
                 }
-            });
+                catch (SocketException)
+                {
+                    // The listener is stopped at the end of the test.
+                }
+            }) { IsBackground = true };
             server.Start();
             try
             {
+                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
                 Settings.Default["smtpHost"] = "127.0.0.1";
-                Settings.Default["smtpPort"] = ((IPEndPoint)listener.LocalEndpoint).Port;
+                Settings.Default["smtpPort"] = port;
                 Settings.Default["smtpUsername"] = "user";
                 Settings.Default["smtpPassword"] = "secret";
                 Settings.Default["emailFrom"] = "timer@localhost";
@@ -114,10 +123,20 @@ namespace CompactTimer.Tests
                 using (var main = new CompactForm())
                 {
                     Finish(main, Finishing(false, true, new List<IAction>(), false));
-                    WaitFor(() => mail != null);
+                    WaitFor(() => mails.Count == 1);
                 }
-                Assert.Contains("Subject: Tea", mail);
-                Assert.Contains("Green", mail);
+                Assert.Contains("Subject: Tea", mails[0]);
+                Assert.Contains("Green", mails[0]);
+
+                // One notifier sends again once its first send has completed.
+                using (var notifier = new EmailNotifier(false, "user", "secret", "127.0.0.1", port, "timer@localhost", "user@localhost", "Tea", "Green"))
+                {
+                    notifier.Notify();
+                    WaitFor(() => mails.Count == 2);
+                    WaitFor(() => { try { notifier.Notify(); return true; } catch (InvalidOperationException) { return false; } });
+                    WaitFor(() => mails.Count == 3);
+                }
+                Assert.Equal(3, mails.Count);
             }
             finally
             {

@@ -53,8 +53,11 @@ namespace CompactTimer.Tests
         public void CountDownToFinishesAtItsEndTimeAndDoesNotStartAgain()
         {
             var timer = new MyCountDownToTimer("t", "", false, false, false, DateTime.Now + Run, new List<IAction>(), false);
+            var changes = 0;
+            timer.CurrentDateTimeChanged += delegate { changes++; };
             timer.Start();
             TickAfter(timer, 200);
+            Assert.Equal(1, changes);
             Assert.InRange(timer.CurrentTime, TimeSpan.Zero, Run - TimeSpan.FromMilliseconds(150));
             TickAfter(timer, 500);
             Assert.Equal(State.Finished, timer.TimerState);

@@ -193,7 +193,7 @@ namespace CompactTimer.App.UI
             this.tlpTimerTo.Controls.Add(this.nudHoursTo, 1, 1);
             this.tlpTimerTo.Controls.Add(this.dateTimePicker1, 0, 1);
             this.tlpTimerTo.Controls.Add(this.label5, 0, 0);
-            this.tlpTimerTo.Controls.Add(this.nudMinutesTo, 1, 1);
+            this.tlpTimerTo.Controls.Add(this.nudMinutesTo, 2, 1);
             this.tlpTimerTo.Controls.Add(this.label14, 1, 0);
             this.tlpTimerTo.Controls.Add(this.label15, 2, 0);
             this.tlpTimerTo.Controls.Add(this.label16, 3, 0);
