@@ -53,7 +53,6 @@ namespace CompactTimer.Lib
             if (e.Error != null)
             {
                 ExceptionBox.Show(e.Error);
-                return;
             }
         }
 

@@ -128,7 +128,7 @@ namespace CompactTimer.Tests
                 Assert.Contains("Subject: Tea", mails[0]);
                 Assert.Contains("Green", mails[0]);
 
-                // One notifier sends again once its first send has completed.
+                // One notifier sends again once its first send has completed; until then Notify throws.
                 using (var notifier = new EmailNotifier(false, "user", "secret", "127.0.0.1", port, "timer@localhost", "user@localhost", "Tea", "Green"))
                 {
                     notifier.Notify();
