@@ -322,7 +322,7 @@ namespace CompactTimer.App.UI
             this.rdoCountDown.Name = "rdoCountDown";
             this.rdoCountDown.TabStop = true;
             this.rdoCountDown.UseVisualStyleBackColor = true;
-            this.rdoCountDown.CheckedChanged += new System.EventHandler(this.rdoCountDown_CheckedChanged_1);
+            this.rdoCountDown.CheckedChanged += new System.EventHandler(this.rdoCountDown_CheckedChanged);
             //
             // rdoStopWatch
             //
@@ -338,7 +338,7 @@ namespace CompactTimer.App.UI
             this.rdoCountDownTo.Name = "rdoCountDownTo";
             this.rdoCountDownTo.TabStop = true;
             this.rdoCountDownTo.UseVisualStyleBackColor = true;
-            this.rdoCountDownTo.CheckedChanged += new System.EventHandler(this.rdoCountDownTo_CheckedChanged_1);
+            this.rdoCountDownTo.CheckedChanged += new System.EventHandler(this.rdoCountDownTo_CheckedChanged);
             //
             // txtName
             //
@@ -368,28 +368,28 @@ namespace CompactTimer.App.UI
             resources.ApplyResources(this.editButton, "editButton");
             this.editButton.Name = "editButton";
             this.editButton.UseVisualStyleBackColor = true;
-            this.editButton.Click += new System.EventHandler(this.button4_Click);
+            this.editButton.Click += new System.EventHandler(this.editButton_Click);
             //
             // removeButton
             //
             resources.ApplyResources(this.removeButton, "removeButton");
             this.removeButton.Name = "removeButton";
             this.removeButton.UseVisualStyleBackColor = true;
-            this.removeButton.Click += new System.EventHandler(this.Button3Click);
+            this.removeButton.Click += new System.EventHandler(this.removeButton_Click);
             //
             // addLinkButton
             //
             resources.ApplyResources(this.addLinkButton, "addLinkButton");
             this.addLinkButton.Name = "addLinkButton";
             this.addLinkButton.UseVisualStyleBackColor = true;
-            this.addLinkButton.Click += new System.EventHandler(this.Button2Click);
+            this.addLinkButton.Click += new System.EventHandler(this.addLinkButton_Click);
             //
             // addAppButton
             //
             resources.ApplyResources(this.addAppButton, "addAppButton");
             this.addAppButton.Name = "addAppButton";
             this.addAppButton.UseVisualStyleBackColor = true;
-            this.addAppButton.Click += new System.EventHandler(this.Button1Click);
+            this.addAppButton.Click += new System.EventHandler(this.addAppButton_Click);
             //
             // listView1
             //

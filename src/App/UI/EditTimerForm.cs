@@ -474,7 +474,7 @@ namespace CompactTimer.App.UI
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void rdoCountDownTo_CheckedChanged_1(object sender, EventArgs e)
+        private void rdoCountDownTo_CheckedChanged(object sender, EventArgs e)
         {
             // CheckedChanged fires both on the button being unchecked and on the newly checked
             // one, so only the checked one rearranges the panels. The radio choice changes only
@@ -496,7 +496,7 @@ namespace CompactTimer.App.UI
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void rdoCountDown_CheckedChanged_1(object sender, EventArgs e)
+        private void rdoCountDown_CheckedChanged(object sender, EventArgs e)
         {
             if (this.rdoCountDown.Checked)
             {
@@ -589,7 +589,7 @@ namespace CompactTimer.App.UI
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void Button1Click(object sender, EventArgs e)
+        private void addAppButton_Click(object sender, EventArgs e)
         {
             var filename = string.Empty;
 
@@ -626,7 +626,7 @@ namespace CompactTimer.App.UI
         /// </summary>
         private void RemoveAction()
         {
-            // Precondition: exactly one row is selected. Button3Click checks this, and the
+            // Precondition: exactly one row is selected. removeButton_Click checks this, and the
             // designer sets MultiSelect to false.
             var index = this.listView1.SelectedIndices[0];
             // The same index is removed from the collection and from the view, so both stay
@@ -640,7 +640,7 @@ namespace CompactTimer.App.UI
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void Button2Click(object sender, EventArgs e)
+        private void addLinkButton_Click(object sender, EventArgs e)
         {
             using (var f = new AddLinkForm())
             {
@@ -657,7 +657,7 @@ namespace CompactTimer.App.UI
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void Button3Click(object sender, EventArgs e)
+        private void removeButton_Click(object sender, EventArgs e)
         {
             // With no row or several rows selected, nothing is removed.
             if (this.listView1.SelectedIndices.Count != 1)
@@ -673,7 +673,7 @@ namespace CompactTimer.App.UI
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void button4_Click(object sender, EventArgs e)
+        private void editButton_Click(object sender, EventArgs e)
         {
             // An action is edited only when exactly one row is selected.
             if (this.listView1.SelectedIndices.Count != 1)
