@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Media;
 
 namespace CompactTimer.Lib
@@ -26,8 +25,7 @@ namespace CompactTimer.Lib
                 {
                     if (_useBuiltInAlarm)
                     {
-                        System.IO.Stream stream = CompactTimer.Properties.Resources.alarm1;
-                        player.Stream = stream;
+                        player.Stream = CompactTimer.Properties.Resources.alarm1;
                     }
                     else
                         player.SoundLocation = CompactTimer.Properties.Settings.Default.alarmFileName;

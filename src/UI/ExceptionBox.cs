@@ -118,11 +118,7 @@ namespace CompactTimer.UI
             // returns.
             using (ExceptionBox box = new ExceptionBox(ex))
             {
-                DialogResult result = box.ShowDialog();
-                // The dialog result does not change what happens next; either way the method
-                // returns after the form is disposed.
-                if (result == DialogResult.OK)
-                    return;
+                box.ShowDialog();
             }
         }
     }

@@ -433,7 +433,7 @@ namespace CompactTimer.App.UI
             // picker's own time is dropped. Example: the picker on some day at 10:15 with fields
             // 18, 30, 0 gives that day at 18:30:00. The field maxima of 23 and 59 keep the
             // constructor arguments in range.
-            return new DateTime(date.Year, this.dateTimePicker1.Value.Month, this.dateTimePicker1.Value.Day, Convert.ToInt32(this.nudHoursTo.Value), Convert.ToInt32(this.nudMinutesTo.Value), Convert.ToInt32(this.nudSecondsTo.Value));
+            return new DateTime(date.Year, date.Month, date.Day, Convert.ToInt32(this.nudHoursTo.Value), Convert.ToInt32(this.nudMinutesTo.Value), Convert.ToInt32(this.nudSecondsTo.Value));
         }
 
         /// <summary>
